@@ -1,0 +1,248 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using AbCommons.Internet;
+
+
+namespace AbAlarm
+{
+    /// <summary>
+    /// Zeigt die dialogbox, um anzuregen das Programm zu kaufen
+    /// </summary>
+    public class BuyNowForm : System.Windows.Forms.Form
+    {
+        private System.ComponentModel.IContainer components;
+        private Vista_Api.CommandLink commandLink1;
+        private Vista_Api.CommandLink commandLink2;
+        private System.Windows.Forms.Label lblMain;
+        private System.Windows.Forms.PictureBox tipImage_DE;
+        private PictureBox tipImage_EN;
+        private string buyURL_de = "http://de.vendor.example/buy/go.php?t=50";
+        private string buyURL_en = "http://www.vendor.example/buy/go.php?t=51";
+        private String buyURL = "";
+        public BuyNowForm()
+        {
+            
+            InitializeComponent();
+
+            this.Text = "AbAlarm";
+        }
+
+        /// <summary>
+        /// Always shows the dialog and always returns true. InitLanguage must run before
+        /// ShowDialog. If it throws, no dialog appears and the exception reaches the caller.
+        /// </summary>
+        public static bool ShowIfNecessary()
+        {
+            BuyNowForm newform = new BuyNowForm();
+            newform.InitLanguage();
+            newform.ShowDialog();
+            return true;
+        }
+
+        
+
+        private void commandLink2_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void commandLink1_Click(object sender, EventArgs e)
+        {
+            // buyURL is empty only when InitLanguage has not run. In that case the fixed English
+            // address is used.
+            if (string.IsNullOrEmpty(buyURL))
+            {
+                // If InternetTools.OpenURL throws, Process.Start hands the address to the shell's
+                // default handler instead.
+                try
+                {
+                    InternetTools.OpenURL(buyURL_en);
+                }
+                catch (Exception)
+                {
+                    System.Diagnostics.Process.Start(buyURL_en);
+                }
+            }
+            else
+            {
+                try
+                {
+                    InternetTools.OpenURL(buyURL);
+                }
+                catch (Exception)
+                {
+                    System.Diagnostics.Process.Start(buyURL);
+                }
+            }
+
+            this.Close();
+        }
+
+        private void InitLanguage()
+        {
+            // Only a culture name equal to "de", in any case, takes the German branch. A name such
+            // as "de-DE" gets the English texts.
+            if (AbFlexTrans.LanguageManager.Instance.Language.LanguageCultureName.Equals("DE", StringComparison.OrdinalIgnoreCase))
+            {
+                // The setting must only be non-empty, because the address comes from the
+                // translation key. An empty setting throws before any text is set.
+                if (!String.IsNullOrEmpty(Properties.Settings.Default.BuyLink_de))
+                {
+                    buyURL = AbFlexTrans.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
+                    // The translated URL must already carry a query string, since "&tk=" and the
+                    // affiliate value are appended.
+                    buyURL += "&tk=" + AbAlarm.ProgramManager.GetAffiliate();
+                    // Fills the {0} placeholder: "10,-" here, "10,00" in the English branch.
+                    commandLink1.Description = String.Format(AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,-");
+                }
+                else
+                {
+                    throw new System.ApplicationException("BuyLink_de1 misses in Settings!");
+                }
+                // Both images share one location, so exactly one is made visible.
+                tipImage_EN.Visible = false;
+                tipImage_DE.Visible = true;
+            }
+            else
+            {
+                if (!String.IsNullOrEmpty(Properties.Settings.Default.BuyLink_en))
+                {
+                    buyURL = AbFlexTrans.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
+                    buyURL += "&tk=" + AbAlarm.ProgramManager.GetAffiliate();
+                    commandLink1.Description = String.Format(AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,00");
+                }
+                else
+                {
+                    throw new System.ApplicationException("BuyLink_en misses in Settings!");
+                }
+                tipImage_EN.Visible = true;
+                tipImage_DE.Visible = false;
+            }
+            lblMain.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.main");
+            commandLink1.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes");
+            commandLink2.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.no");
+        }
+
+
+
+
+        #region Vom Windows Form-Designer generierter Code
+        /// <summary>
+        /// Bereinigen der verwendeten Ressourcen.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                if (components != null)
+                {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Erforderliche Methode für die Designerunterstützung. 
+        /// Der Inhalt der Methode darf nicht mit dem Code-Editor geändert werden.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.commandLink1 = new Vista_Api.CommandLink();
+            this.commandLink2 = new Vista_Api.CommandLink();
+            this.lblMain = new System.Windows.Forms.Label();
+            this.tipImage_DE = new System.Windows.Forms.PictureBox();
+            this.tipImage_EN = new System.Windows.Forms.PictureBox();
+            ((System.ComponentModel.ISupportInitialize)(this.tipImage_DE)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tipImage_EN)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // commandLink1
+            // 
+            this.commandLink1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.commandLink1.BackColor = System.Drawing.Color.White;
+            this.commandLink1.Description = "Mit einem kleinen Trinkgeld von 10,- € sichern Sie die Weiterentwicklung und erh" +
+    "alten von uns \"Schirmfoto Plus\"";
+            this.commandLink1.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.commandLink1.Location = new System.Drawing.Point(190, 158);
+            this.commandLink1.Name = "commandLink1";
+            this.commandLink1.Size = new System.Drawing.Size(400, 86);
+            this.commandLink1.TabIndex = 0;
+            this.commandLink1.TabStop = false;
+            this.commandLink1.Text = "Ja, ich gebe ein kleines Trinkgeld";
+            this.commandLink1.UseVisualStyleBackColor = true;
+            this.commandLink1.Click += new System.EventHandler(this.commandLink1_Click);
+            // 
+            // commandLink2
+            // 
+            this.commandLink2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.commandLink2.BackColor = System.Drawing.Color.White;
+            this.commandLink2.Description = null;
+            this.commandLink2.FlatStyle = System.Windows.Forms.FlatStyle.System;
+            this.commandLink2.Location = new System.Drawing.Point(190, 253);
+            this.commandLink2.Name = "commandLink2";
+            this.commandLink2.Size = new System.Drawing.Size(400, 52);
+            this.commandLink2.TabIndex = 1;
+            this.commandLink2.TabStop = false;
+            this.commandLink2.Text = "Nein, ich möchte kein Trinkgeld geben";
+            this.commandLink2.UseVisualStyleBackColor = true;
+            this.commandLink2.Click += new System.EventHandler(this.commandLink2_Click);
+            // 
+            // lblMain
+            // 
+            this.lblMain.Font = new System.Drawing.Font("Segoe UI", 10F);
+            this.lblMain.Location = new System.Drawing.Point(190, 3);
+            this.lblMain.Name = "lblMain";
+            this.lblMain.Size = new System.Drawing.Size(400, 145);
+            this.lblMain.TabIndex = 4;
+            // 
+            // tipImage_DE
+            // 
+            this.tipImage_DE.Image = global::AbAlarm.Properties.Resources.v2;
+            this.tipImage_DE.Location = new System.Drawing.Point(3, 3);
+            this.tipImage_DE.Name = "tipImage_DE";
+            this.tipImage_DE.Size = new System.Drawing.Size(174, 291);
+            this.tipImage_DE.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.tipImage_DE.TabIndex = 5;
+            this.tipImage_DE.TabStop = false;
+            this.tipImage_DE.Visible = false;
+            // 
+            // tipImage_EN
+            // 
+            this.tipImage_EN.Image = global::AbAlarm.Properties.Resources.v2_engl;
+            this.tipImage_EN.Location = new System.Drawing.Point(3, 3);
+            this.tipImage_EN.Name = "tipImage_EN";
+            this.tipImage_EN.Size = new System.Drawing.Size(174, 291);
+            this.tipImage_EN.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.tipImage_EN.TabIndex = 6;
+            this.tipImage_EN.TabStop = false;
+            this.tipImage_EN.Visible = false;
+            // 
+            // BuyNowForm
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(594, 322);
+            this.Controls.Add(this.tipImage_EN);
+            this.Controls.Add(this.tipImage_DE);
+            this.Controls.Add(this.lblMain);
+            this.Controls.Add(this.commandLink2);
+            this.Controls.Add(this.commandLink1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "BuyNowForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "CheckDrive";
+            ((System.ComponentModel.ISupportInitialize)(this.tipImage_DE)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.tipImage_EN)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+        #endregion
+    }
+}
