@@ -3,7 +3,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using AbFlexTrans;
+using AbAlarmEnvironment;
 
 namespace AbAlarm
 {

@@ -84,18 +84,18 @@ namespace AbAlarm
         {
             // Only a culture name equal to "de", in any case, takes the German branch. A name such
             // as "de-DE" gets the English texts.
-            if (AbFlexTrans.LanguageManager.Instance.Language.LanguageCultureName.Equals("DE", StringComparison.OrdinalIgnoreCase))
+            if (AbAlarmEnvironment.LanguageManager.Instance.Language.LanguageCultureName.Equals("DE", StringComparison.OrdinalIgnoreCase))
             {
                 // The setting must only be non-empty, because the address comes from the
                 // translation key. An empty setting throws before any text is set.
                 if (!String.IsNullOrEmpty(Properties.Settings.Default.BuyLink_de))
                 {
-                    buyURL = AbFlexTrans.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
+                    buyURL = AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
                     // The translated URL must already carry a query string, since "&tk=" and the
                     // affiliate value are appended.
                     buyURL += "&tk=" + AbAlarm.ProgramManager.GetAffiliate();
                     // Fills the {0} placeholder: "10,-" here, "10,00" in the English branch.
-                    commandLink1.Description = String.Format(AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,-");
+                    commandLink1.Description = String.Format(AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,-");
                 }
                 else
                 {
@@ -109,9 +109,9 @@ namespace AbAlarm
             {
                 if (!String.IsNullOrEmpty(Properties.Settings.Default.BuyLink_en))
                 {
-                    buyURL = AbFlexTrans.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
+                    buyURL = AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("AbAlarm.MainForm.tip.URL");
                     buyURL += "&tk=" + AbAlarm.ProgramManager.GetAffiliate();
-                    commandLink1.Description = String.Format(AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,00");
+                    commandLink1.Description = String.Format(AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("buy.yes.desc"), "10,00");
                 }
                 else
                 {
@@ -120,9 +120,9 @@ namespace AbAlarm
                 tipImage_EN.Visible = true;
                 tipImage_DE.Visible = false;
             }
-            lblMain.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.main");
-            commandLink1.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.yes");
-            commandLink2.Text = AbFlexTrans.LanguageManager.Instance.GetTranslation("buy.no");
+            lblMain.Text = AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("buy.main");
+            commandLink1.Text = AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("buy.yes");
+            commandLink2.Text = AbAlarmEnvironment.LanguageManager.Instance.GetTranslation("buy.no");
         }
 
 

@@ -8,7 +8,7 @@ using System.Threading;
 using System.Windows.Forms;
 using AbAlarm.Helper;
 using AbCommons.Internet;
-using AbFlexTrans;
+using AbAlarmEnvironment;
 using DevExpress.XtraEditors;
 
 namespace AbAlarm
@@ -234,7 +234,7 @@ namespace AbAlarm
                         
                         p.StartInfo.UseShellExecute = false;
                         p.StartInfo.CreateNoWindow = true;
-                        p.StartInfo.FileName = actionString;
+                        p.StartInfo.FileName = actionString.Replace("\"", "").Trim();
 
                         try
                         {

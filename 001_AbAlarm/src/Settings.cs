@@ -4,7 +4,6 @@ using System.Security.Permissions;
 using System.Windows.Forms;
 using AbSettingsKeeper;
 using TorviRix;
-using AbNewsletterAbo;
 
 
 //DE-[src]: Kapselt die für das Programm nötigen Einstellungen.

@@ -14,16 +14,16 @@ namespace AbAlarmEnvironment
         /// Created eagerly when the class is first touched, so the saved language is read and the
         /// thread culture set before any caller can ask for text.
         /// </summary>
-        private static LanguageManager languageManager = new LanguageManager();
-        private LanguageManager()
+        private static LanguageManager languageManager = new LanguageManager(ApplicationSettings.SettingsKeeper);
+        private LanguageManager(SettingsKeeper settingsKeeper)
         {
             aft = new AbFlexTrans.AbFlexTrans();
-            language = aft.GetLanguage(ApplicationSettings.SettingsKeeper);
+            language = aft.GetLanguage(settingsKeeper);
 
             if (language == null)
             {
                 language = aft.GetBestLanguageAutoGuess();
-                aft.SaveLanguage(ApplicationSettings.SettingsKeeper, language);
+                aft.SaveLanguage(settingsKeeper, language);
             }
             else
             {
@@ -39,6 +39,15 @@ namespace AbAlarmEnvironment
             }
 
         }
+        /// <summary>
+        /// Makes Instance serve the language saved in this keeper, or the guessed one, which is
+        /// then saved there.
+        /// </summary>
+        public static void InitializeLanguageManager(SettingsKeeper settingsKeeper)
+        {
+            languageManager = new LanguageManager(settingsKeeper);
+        }
+
         public static LanguageManager Instance
         {
             get

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using TaskScheduler;
 using System.Diagnostics;
 using System.Data.SqlClient;
+using DevExpress.XtraScheduler;
 namespace TorviRix
 {
     public class ScheduleTask
@@ -127,6 +128,57 @@ namespace TorviRix
             if (task.Triggers[0].GetType() == typeof(OnLogonTrigger))
                 return null;
             return task.NextRunTime;
+        }
+
+        /// <summary>
+        /// Reads the task's time trigger back into an appointment prepared by the controller. Gives
+        /// null when there is no task or it runs at logon.
+        /// </summary>
+        internal Appointment RetrieveAppointmentInfromation(AppointmentFormController controller)
+        {
+            Task task;
+            try
+            {
+                task = sched.OpenTask(taskName);
+            }
+            catch (ArgumentException e) { return null; }
+
+            TimeTrigger trigger = task == null ? null : task.Triggers[0] as TimeTrigger;
+            if (trigger == null)
+                return null;
+            Appointment app = controller.PrepareToRecurrenceEdit();
+            app.Start = DateTime.Today.AddHours(trigger.StartHour).AddMinutes(trigger.StartMinute);
+            if (trigger is DailyTrigger)
+            {
+                app.RecurrenceInfo.Type = RecurrenceType.Daily;
+                app.RecurrenceInfo.Periodicity = ((DailyTrigger)trigger).DaysInterval;
+                app.RecurrenceInfo.WeekDays = WeekDays.EveryDay;
+            }
+            else
+            {
+                WeeklyTrigger weekly = (WeeklyTrigger)trigger;
+                app.RecurrenceInfo.Type = RecurrenceType.Weekly;
+                app.RecurrenceInfo.WeekDays = TransformDaysOfTheWeek(weekly.WeekDays);
+                app.RecurrenceInfo.Periodicity = weekly.WeeksInterval;
+            }
+            return app;
+        }
+
+        /// <summary>
+        /// Null when there is no task or it never ran.
+        /// </summary>
+        internal DateTime? GetLastRunTime()
+        {
+            Task task;
+            try
+            {
+                task = sched.OpenTask(taskName);
+            }
+            catch (ArgumentException e) { return null; }
+
+            if (task == null || task.MostRecentRunTime == DateTime.MinValue)
+                return null;
+            return task.MostRecentRunTime;
         }
 
         /// <summary>

@@ -6,11 +6,10 @@ using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using AbFlexTrans;
+using AbAlarmEnvironment;
 using AbSettingsKeeper;
-using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Columns;
 using DevExpress.XtraScheduler;
 using DevExpress.XtraScheduler.UI;
 using DevExpress.XtraTab;
@@ -336,11 +335,11 @@ namespace TorviRix
                     DialogResult result = MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                 }
 
-                _scheduledTask.StorePeriodicTask(_appointment, checkEdit1.Checked);
+                _scheduledTask.Schedule(_appointment, checkEdit1.Checked);
             }
             else
             {                
-                _scheduledTask.StoreTask(checkEdit1.Checked);
+                _scheduledTask.CreateScheduleOnSystemStart(checkEdit1.Checked);
             }
 
             // Settings are written only when EnableSettingsKeeper has supplied a keeper. A missing
@@ -373,7 +372,7 @@ namespace TorviRix
                 if (task != null)
                     _formController.ApplyRecurrence(task);
                 _formController.ApplyChanges();
-                String configuredValue = _scheduledTask.GetConfiguredTime();
+                String configuredValue = _scheduledTask.GetTaskTrigger();
 
                 // A null time means no task is configured, so a translated or built-in text is
                 // shown instead.
@@ -399,7 +398,7 @@ namespace TorviRix
                     lblLastTime.Text = "Niemals";
                 
                 // Removal is only offered when a task exists.
-                btnReset.Enabled = _scheduledTask.IsTaskAvailable();
+                btnReset.Enabled = _scheduledTask.TaskExists();
             }
         }
 
