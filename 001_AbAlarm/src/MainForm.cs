@@ -166,7 +166,7 @@ namespace AbAlarm
             tabControl.Dock = DockStyle.Fill;
             tabControl.TabPages.Add(tabAlarm);
             tabControl.TabPages.Add(tabScheduler);
-            ClientSize = new Size(707, 520);
+            ClientSize = new Size(820, 560);
             Controls.Add(tabControl);
             StartPosition = FormStartPosition.CenterScreen;
             FormClosing += MainForm_FormClosing;
