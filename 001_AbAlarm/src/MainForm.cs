@@ -73,7 +73,9 @@ namespace AbAlarm
             table.Columns.Add("DisplayName");
             table.Columns.Add("Alarm");
             string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sounds");
-            foreach (string file in Directory.GetFiles(folder, "*.wav"))
+            string[] files = Directory.GetFiles(folder, "*.wav");
+            Array.Sort(files);
+            foreach (string file in files)
                 table.Rows.Add(Path.GetFileNameWithoutExtension(file), file);
             return table;
         }
