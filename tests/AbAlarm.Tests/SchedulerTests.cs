@@ -15,7 +15,12 @@ namespace AbAlarm.Tests
     public class SchedulerTests : AppTest
     {
         private static readonly string FirstSound = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sounds", "Beep.wav");
-        private readonly MainForm main = new MainForm();
+        private readonly MainForm main;
+
+        public SchedulerTests()
+        {
+            main = new MainForm();
+        }
 
         private TorviRixControl Scheduler { get { return Get<TorviRixControl>(main, "torviRix"); } }
 
