@@ -110,9 +110,13 @@ namespace AbAlarm
             Show();
         }
 
+        /// <summary>
+        /// Closing the program shows the tip dialog; the crash handler's Application.Exit does not,
+        /// so that a failing tip dialog cannot bring it back.
+        /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (settings.ShowPleaseLicense)
+            if (settings.ShowPleaseLicense && e.CloseReason != CloseReason.ApplicationExitCall)
                 BuyNowForm.ShowIfNecessary();
         }
 
