@@ -179,6 +179,14 @@ namespace DevExpress.XtraScheduler.UI
             radio.AutoSize = true;
             radio.Margin = new Padding(3, 4, 3, 0);
             radio.CheckedChanged += ValuesChanged;
+            // Checked by a click only: an auto-checking radio button also checks itself when it
+            // gets the focus back as its page is shown again.
+            radio.AutoCheck = false;
+            radio.Click += delegate
+            {
+                everyDays.Checked = radio == everyDays;
+                everyWeekday.Checked = radio == everyWeekday;
+            };
             Panel.Controls.Add(radio);
         }
     }

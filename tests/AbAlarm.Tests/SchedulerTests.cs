@@ -84,7 +84,7 @@ namespace AbAlarm.Tests
             DailyTrigger daily = Assert.IsType<DailyTrigger>(StoredTask().Triggers[0]);
             Assert.Equal(3, daily.DaysInterval);
 
-            Plan(0, 0, "dailyRecurrenceControl1", control => All<RadioButton>(control).Single(r => r.Text == "Every weekday").Checked = true);
+            Plan(0, 0, "dailyRecurrenceControl1", control => Call(All<RadioButton>(control).Single(r => r.Text == "Every weekday"), "OnClick", EventArgs.Empty));
             WeeklyTrigger weekdays = Assert.IsType<WeeklyTrigger>(StoredTask().Triggers[0]);
             Assert.Equal(DaysOfTheWeek.Monday | DaysOfTheWeek.Tuesday | DaysOfTheWeek.Wednesday | DaysOfTheWeek.Thursday | DaysOfTheWeek.Friday, weekdays.WeekDays);
             Assert.Equal(1, weekdays.WeeksInterval);
