@@ -22,15 +22,12 @@ namespace AbBugReporter
             this.license = license;
         }
 
-        /// <summary>The file that the last report was written to.</summary>
-        public string ReportFile { get; private set; }
-
         public void Show(Exception ex)
         {
-            ReportFile = Path.Combine(Path.GetTempPath(), programName + "-bugreport-" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".txt");
+            string reportFile = Path.Combine(Path.GetTempPath(), programName + "-bugreport-" + DateTime.Now.ToString("yyyyMMdd-HHmmss") + ".txt");
             string report = string.Format("{0} {1} ({2})\r\n{3}\r\n{4}", programName, majorVersion, license, DateTime.Now, ex);
-            File.WriteAllText(ReportFile, report);
-            MessageBox.Show(programName + " ran into an error. The report was saved to:\r\n" + ReportFile + "\r\n\r\n" + ex.Message,
+            File.WriteAllText(reportFile, report);
+            MessageBox.Show(programName + " ran into an error. The report was saved to:\r\n" + reportFile + "\r\n\r\n" + ex.Message,
                 programName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }

@@ -19,8 +19,8 @@ namespace AbUpdater
             this.address = address;
         }
 
-        /// <summary>Checks the address and shows the result; returns the text shown.</summary>
-        public string CheckForUpdates()
+        /// <summary>Checks the address and shows the result.</summary>
+        public void CheckForUpdates()
         {
             string message;
             try
@@ -35,7 +35,6 @@ namespace AbUpdater
                 message = "The update check failed: " + ex.Message;
             }
             MessageBox.Show(message, programName, MessageBoxButtons.OK, MessageBoxIcon.Information);
-            return message;
         }
     }
 }
