@@ -54,6 +54,7 @@ namespace TorviRix
             catch (ArgumentException e) { return false; }
             if (task == null)
                 return false;
+            task.Close();
             return true;
         }
         /// <summary>
@@ -71,6 +72,7 @@ namespace TorviRix
             }
             catch { return false; }
             if (task == null) return false;
+            task.Close();
             return true;
         }
         /// <summary>
@@ -107,9 +109,11 @@ namespace TorviRix
             catch (ArgumentException e) { return null; }
 
             // Reads only the first trigger. CreateTask always leaves exactly one trigger.
-            if (task == null || task.Triggers[0] == null)
+            if (task == null)
                 return null;
-            return task.Triggers[0].ToString();
+            String trigger = task.Triggers[0] == null ? null : task.Triggers[0].ToString();
+            task.Close();
+            return trigger;
 
         }
 
@@ -125,9 +129,9 @@ namespace TorviRix
             if (task == null) return null;
 
             // A logon trigger has no fixed time, so no next run time is reported for it.
-            if (task.Triggers[0].GetType() == typeof(OnLogonTrigger))
-                return null;
-            return task.NextRunTime;
+            DateTime? nextRun = task.Triggers[0].GetType() == typeof(OnLogonTrigger) ? (DateTime?)null : task.NextRunTime;
+            task.Close();
+            return nextRun;
         }
 
         /// <summary>
@@ -145,7 +149,11 @@ namespace TorviRix
 
             TimeTrigger trigger = task == null ? null : task.Triggers[0] as TimeTrigger;
             if (trigger == null)
+            {
+                if (task != null)
+                    task.Close();
                 return null;
+            }
             Appointment app = controller.PrepareToRecurrenceEdit();
             app.Start = DateTime.Today.AddHours(trigger.StartHour).AddMinutes(trigger.StartMinute);
             if (trigger is DailyTrigger)
@@ -161,6 +169,7 @@ namespace TorviRix
                 app.RecurrenceInfo.WeekDays = TransformDaysOfTheWeek(weekly.WeekDays);
                 app.RecurrenceInfo.Periodicity = weekly.WeeksInterval;
             }
+            task.Close();
             return app;
         }
 
@@ -176,9 +185,11 @@ namespace TorviRix
             }
             catch (ArgumentException e) { return null; }
 
-            if (task == null || task.MostRecentRunTime == DateTime.MinValue)
+            if (task == null)
                 return null;
-            return task.MostRecentRunTime;
+            DateTime lastRun = task.MostRecentRunTime;
+            task.Close();
+            return lastRun == DateTime.MinValue ? (DateTime?)null : lastRun;
         }
 
         /// <summary>
@@ -250,8 +261,7 @@ namespace TorviRix
             {
                 newTask = sched.OpenTask(taskName);
             }
-            // Every failure from here to Save is swallowed, so the caller cannot tell whether the
-            // task was stored.
+            // A failure from here to Save closes the task and reaches the caller.
             try
             {
                 newTask.WorkingDirectory = workingDir;
@@ -278,7 +288,11 @@ namespace TorviRix
                 newTask.Save();
                 newTask.Close();
             }
-            catch { }
+            catch
+            {
+                newTask.Close();
+                throw;
+            }
         }
 
         /// <summary>

@@ -203,6 +203,9 @@ namespace TorviRix
 
         private void SetRecurrentAppointmentType(RecurrenceType type)
         {
+            // Start is moved to now first, so that the weekly weekday and the monthly day number
+            // below are taken from today.
+            _recurrence.Start = DateTime.Now;
             switch (type)
             {
                 case RecurrenceType.Daily:
@@ -219,9 +222,6 @@ namespace TorviRix
                     _recurrence.DayNumber = _recurrence.Start.Day;
                     break;
             }
-            // The weekly weekday and the monthly day number above are taken from the Start held
-            // before this line. Only after that is Start moved to now.
-            _recurrence.Start = DateTime.Now;
             _recurrence.Periodicity = 1;
         }
 
@@ -290,20 +290,20 @@ namespace TorviRix
                 MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
-            // _sounds is only set by InitializeWakeUpSounds. Without it the task argument is left
-            // as passed to InitializeScheduler.
+            // _sounds is only set by InitializeWakeUpSounds. Without it, or with no sound selected,
+            // the task argument is left as passed to InitializeScheduler.
             if (_sounds != null)
             {
-                if (cmbWakeUpSounds.SelectedValue.ToString() != String.Empty)
+                if (cmbWakeUpSounds.SelectedValue != null && cmbWakeUpSounds.SelectedValue.ToString() != String.Empty)
                 {
                     // The selected "Alarm" value is appended after a space. For example, an
                     // argument "a" with a selected value "b" gives "a b".
                     _scheduledTask.Argument = String.Format("{0} {1}", _argument, cmbWakeUpSounds.SelectedValue.ToString());
                 }
             }
-            AbAlarmEnvironment.ApplicationSettings.Instance.ScheduledTextMessage = txtMessage.Text;
             // _recurrenceControl is only set on the periodic path and is cleared by ResetForm.
-            // When it is null, the task is stored as a single run.
+            // When it is null, the task is stored as a single run. Invalid or warned values store
+            // nothing and lead back to the recurrence page.
             if (_recurrenceControl != null)
             {
                 ValidationArgs args = new ValidationArgs();
@@ -316,6 +316,8 @@ namespace TorviRix
                     if (!args.Valid)
                     {
                         DialogResult result = MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        xtraTabControl1.SelectedTabPage = tabPeriodics;
+                        return;
                     }
                     else
                     {
@@ -333,6 +335,8 @@ namespace TorviRix
                 else
                 {
                     DialogResult result = MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    xtraTabControl1.SelectedTabPage = tabPeriodics;
+                    return;
                 }
 
                 _scheduledTask.Schedule(_appointment, checkEdit1.Checked);
@@ -341,6 +345,7 @@ namespace TorviRix
             {                
                 _scheduledTask.CreateScheduleOnSystemStart(checkEdit1.Checked);
             }
+            AbAlarmEnvironment.ApplicationSettings.Instance.ScheduledTextMessage = txtMessage.Text;
 
             // Settings are written only when EnableSettingsKeeper has supplied a keeper. A missing
             // key falls back to "Scheduler", the same key that btnReset_Click removes.

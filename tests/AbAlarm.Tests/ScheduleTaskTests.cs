@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using DevExpress.XtraScheduler;
 using TaskScheduler;
 using TorviRix;
@@ -61,6 +62,15 @@ namespace AbAlarm.Tests
             schedule.CreateScheduleOnSystemStart(false);
             Assert.Equal(TaskFlags.RunOnlyIfLoggedOn, Stored().Flags);
             Assert.Equal("wakeup", Stored().Parameters);
+        }
+
+        [Fact]
+        public void AFailedSaveReachesTheCaller()
+        {
+            string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "TaskScheduler");
+            Directory.CreateDirectory(Path.Combine(folder, "AbAlarm Unwritable.job"));
+
+            Assert.Throws<UnauthorizedAccessException>(() => new ScheduleTask("AbAlarm.exe", "/tmp", "AbAlarm Unwritable", "wakeup").Schedule(At(RecurrenceType.Weekly, WeekDays.Monday, 1), false));
         }
 
         [Fact]

@@ -105,11 +105,27 @@ namespace AbAlarm.Tests
         }
 
         [Fact]
-        public void WeeklyPlanWithNoDayShowsTheControlsMessage()
+        public void WeeklyPlanWithNoDayShowsTheControlsMessageAndStoresNothing()
         {
+            TorviRix.ScheduleTask.RemoveJobFromScheduler("AbAlarm Alarm");
+            ApplicationSettings.Instance.ScheduledTextMessage = "Before";
+
             var answered = Answering(form => form.Close(), () => PlanWeekly());
 
             Assert.Equal(new[] { "MessageBoxForm" }, answered);
+            Assert.Null(StoredTask());
+            Assert.Equal("Before", ApplicationSettings.Instance.ScheduledTextMessage);
+            Assert.Same(Get<object>(Scheduler, "tabPeriodics"), Get<DevExpress.XtraTab.XtraTabControl>(Scheduler, "xtraTabControl1").SelectedTabPage);
+        }
+
+        [Fact]
+        public void ASoundNotInTheListPlansTheWakeUpWithoutOne()
+        {
+            Scheduler.InitializeWakeUpSounds(Get<System.Data.DataTable>(Scheduler, "_sounds"), "no such sound");
+
+            Plan(1, 0, null, null);
+
+            Assert.Equal("wakeup", StoredTask().Parameters);
         }
     }
 }
