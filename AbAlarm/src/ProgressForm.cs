@@ -186,13 +186,13 @@ namespace AbAlarm
             // 01:00:00.
             lblCountdownValue.Text = new DateTime(TicksToAlarm).ToString("HH:mm:ss");
             // progress zeitbasierend angeben
-            double totalTimeTicks = (alarmTime.Subtract(startTime)).TotalSeconds;
-            double actualTimeProgressTicks = TimeSpan.FromTicks(TicksToAlarm).TotalSeconds;
+            double totalSeconds = (alarmTime.Subtract(startTime)).TotalSeconds;
+            double remainingSeconds = TimeSpan.FromTicks(TicksToAlarm).TotalSeconds;
 
             // Both values are seconds. The bar fills with elapsed share: 600 s total and 150 s
             // left give 100/600*150 = 25, so 100 - 25 = 75 %. The checked cast throws instead of
             // wrapping if the product leaves the int range.
-            var percentage = checked(0 - (((int) (100/totalTimeTicks*actualTimeProgressTicks)) - 100));
+            var percentage = checked(0 - (((int) (100/totalSeconds*remainingSeconds)) - 100));
             // Values outside 0..100, e.g. when the clock moved so that more time is left than the
             // total, leave the bar unchanged.
             if (percentage >= 0 && percentage <= 100)

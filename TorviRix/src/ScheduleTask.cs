@@ -310,8 +310,7 @@ namespace TorviRix
             {
                 if (counter >= interval)
                 {
-                    // The OR is done as a short and then cast back to the flag type.
-                    result = (MonthsOfTheYear)(short)(result | GetMonthFromInt(mnt));
+                    result = result | GetMonthFromInt(mnt);
                     mnt += interval;
                     counter = 0;
                 }
@@ -358,19 +357,19 @@ namespace TorviRix
         {
             DaysOfTheWeek result = 0;
             if ((days & DevExpress.XtraScheduler.WeekDays.Monday) == DevExpress.XtraScheduler.WeekDays.Monday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Monday);
+                result = result | DaysOfTheWeek.Monday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Tuesday) == DevExpress.XtraScheduler.WeekDays.Tuesday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Tuesday);
+                result = result | DaysOfTheWeek.Tuesday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Wednesday) == DevExpress.XtraScheduler.WeekDays.Wednesday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Wednesday);
+                result = result | DaysOfTheWeek.Wednesday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Thursday) == DevExpress.XtraScheduler.WeekDays.Thursday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Thursday);
+                result = result | DaysOfTheWeek.Thursday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Friday) == DevExpress.XtraScheduler.WeekDays.Friday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Friday);
+                result = result | DaysOfTheWeek.Friday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Saturday) == DevExpress.XtraScheduler.WeekDays.Saturday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Saturday);
+                result = result | DaysOfTheWeek.Saturday;
             if ((days & DevExpress.XtraScheduler.WeekDays.Sunday) == DevExpress.XtraScheduler.WeekDays.Sunday)
-                result = (DaysOfTheWeek)(short)(result | DaysOfTheWeek.Sunday);
+                result = result | DaysOfTheWeek.Sunday;
 
             return result;
         }
@@ -399,15 +398,11 @@ namespace TorviRix
             return result;
         }
         /// <summary>
-        /// The loop body runs exactly once, creating a logon-triggered task with no extra flags.
+        /// Creates a logon-triggered task with no extra flags.
         /// </summary>
         internal void ScheduleOnSystemStart()
         {
-            for (;;)
-            {
-                CreateScheduleOnSystemStart(false);
-                break;
-            }
+            CreateScheduleOnSystemStart(false);
         }
 
         internal void CreateScheduleOnSystemStart(bool workWhenDisconnected)

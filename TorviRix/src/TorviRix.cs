@@ -315,7 +315,7 @@ namespace TorviRix
                     _recurrenceControl.CheckForWarnings(args);
                     if (!args.Valid)
                     {
-                        DialogResult result = MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                        MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                         xtraTabControl1.SelectedTabPage = tabPeriodics;
                         return;
                     }
@@ -334,7 +334,7 @@ namespace TorviRix
                 }
                 else
                 {
-                    DialogResult result = MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
+                    MessageBox.Show(this, args.ErrorMessage, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Question);
                     xtraTabControl1.SelectedTabPage = tabPeriodics;
                     return;
                 }
