@@ -37,7 +37,7 @@ namespace AbAlarm
             try
             {
                 bool wakeup = false;
-                string displayText = null;
+                string soundFile = null;
                 if (args.Length > 0 && !String.IsNullOrEmpty(args[0]))
                 {
                     if (String.Compare(args[0], "uninstall", true) == 0)
@@ -61,10 +61,10 @@ namespace AbAlarm
                                     builder.Append(" ");
                                 builder.Append(args[i]);
                             }
-                            // If the joined path is not an existing file, displayText stays null
+                            // If the joined path is not an existing file, soundFile stays null
                             // and the alarm message shows without a sound.
                             if (File.Exists(builder.ToString()))
-                                displayText = builder.ToString();
+                                soundFile = builder.ToString();
                         }
                     }
                 }
@@ -76,7 +76,7 @@ namespace AbAlarm
                 // wakeup program from within hibernate and display text
                 if (wakeup)
                 {
-                    if (displayText != null) Sound.Alarm(displayText);
+                    if (soundFile != null) Sound.Alarm(soundFile);
                     // Cancel ends the program without opening the main window.
                     if (new AlarmForm(ApplicationSettings.Instance.ScheduledTextMessage).ShowDialog() == DialogResult.Cancel)
                     {
